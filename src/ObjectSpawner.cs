@@ -1,0 +1,69 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.XR.ARFoundation;
+using UnityEngine.XR.ARSubsystems;
+
+public partial class ObjectSpawner : MonoBehaviour
+{
+    /// <summary>
+    /// The spawner starts in state 2, so the first tap takes the state-2 branch below.
+    /// </summary>
+    public ObjectSpawner()
+    {
+        placemantIndicatorActive = 2f;
+    }
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        // The screen stays on so the AR view does not sleep while the user looks for a floor
+        // plane.
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
+        placementIndicator = FindObjectOfType<PlacementIndicator>();
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (Input.GetKey(KeyCode.Escape))
+        {
+            SceneManager.LoadScene("ARmenu");
+        }
+
+        // Only the frame a touch begins counts, so a held finger places one rug and not one per
+        // frame.
+        if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began)
+        {
+            // State 1 places a rug and moves to state 2, where one more placement is allowed.
+            if (placemantIndicatorActive == 1f)
+            {
+                // The rug copies the indicator's pose, which is the last plane hit at screen
+                // center.
+                GameObject touchDetectionObject = Instantiate(objectToSpawn, placementIndicator.transform.position, placementIndicator.transform.rotation);
+                placemantIndicatorActive = 2f;
+            }    
+
+            else if(placemantIndicatorActive == 2f)
+            {
+                GameObject touchDetectionObject = Instantiate(objectToSpawn, placementIndicator.transform.position, placementIndicator.transform.rotation);   
+                // State 3 matches neither branch, so later taps place nothing until the scene
+                // reloads.
+                placemantIndicatorActive = 3f;
+                placemantIndicatorObj.SetActive(false);
+            }
+
+        }
+
+    }
+
+    public void backToMenu()
+    {
+        SceneManager.LoadScene("ARmenu");
+    }
+
+    public void refreshAR()
+    {
+        SceneManager.LoadScene("ARview");
+    }
+}
