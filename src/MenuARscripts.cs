@@ -3,6 +3,8 @@ using UnityEngine.SceneManagement;
 
 public partial class MenuARscripts : MonoBehaviour
 {
+    public GameObject ContactAnima;
+
     // Start is called before the first frame update
     void Start()
     {

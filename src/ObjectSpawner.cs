@@ -5,6 +5,11 @@ using UnityEngine.XR.ARSubsystems;
 
 public partial class ObjectSpawner : MonoBehaviour
 {
+    public GameObject objectToSpawn;
+    public GameObject placemantIndicatorObj;
+    float placemantIndicatorActive;
+    PlacementIndicator placementIndicator;
+
     /// <summary>
     /// The spawner starts in state 2, so the first tap takes the state-2 branch below.
     /// </summary>

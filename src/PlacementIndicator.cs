@@ -5,6 +5,9 @@ using UnityEngine.XR.ARSubsystems;
 
 public partial class PlacementIndicator : MonoBehaviour
 {
+    ARRaycastManager rayManager;
+    GameObject visual;
+
     // Start is called before the first frame update
     void Start()
     {
