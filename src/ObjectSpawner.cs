@@ -33,7 +33,7 @@ public partial class ObjectSpawner : MonoBehaviour
     {
         if (Input.GetKey(KeyCode.Escape))
         {
-            SceneManager.LoadScene("ARmenu");
+            SceneManager.LoadScene("MenuAR");
         }
 
         // Only the frame a touch begins counts, so a held finger places one rug and not one per
@@ -64,7 +64,7 @@ public partial class ObjectSpawner : MonoBehaviour
 
     public void backToMenu()
     {
-        SceneManager.LoadScene("ARmenu");
+        SceneManager.LoadScene("MenuAR");
     }
 
     public void refreshAR()
