@@ -12,9 +12,8 @@ public class ARviewScripts : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // GetKey stays true on every frame the key is held, so the menu load can be requested more
-        // than once before the scene switches.
-        if(Input.GetKey(KeyCode.Escape)){
+        // Only the frame the key goes down counts, so a held key asks for the menu once.
+        if(Input.GetKeyDown(KeyCode.Escape)){
             SceneManager.LoadScene("MenuAR");
         }
     }

@@ -14,8 +14,9 @@ public partial class MenuARscripts : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Escape is the Android back button, so pressing back on the menu closes the app.
-        if (Input.GetKey(KeyCode.Escape))
+        // Escape is the Android back button, so pressing back on the menu closes the app. Only the
+        // frame the press begins counts, so a back key still held from the AR view shows the menu.
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             Application.Quit();
         }

@@ -31,14 +31,14 @@ public partial class ObjectSpawner : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             SceneManager.LoadScene("MenuAR");
         }
 
         // Only the frame a touch begins counts, so a held finger places one rug and not one per
-        // frame.
-        if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began)
+        // frame, and only once the indicator's visual shows that a plane has been hit.
+        if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began && placementIndicator.transform.GetChild(0).gameObject.activeInHierarchy)
         {
             // State 1 places a rug and moves to state 2, where one more placement is allowed.
             if (placemantIndicatorActive == 1f)

@@ -30,6 +30,7 @@ namespace UnityEngine
             foreach (var s in scenes)
                 buildSettings[s.name] = s.build;
             Input.keysHeld.Clear();
+            Input.keysHeldBefore.Clear();
             Input.touches.Clear();
             XR.ARFoundation.ARDevice.planes.Clear();
             running = true;
@@ -51,6 +52,7 @@ namespace UnityEngine
             foreach (var b in StartAll())
                 if (b.gameObject.activeInHierarchy)
                     Call(b, b.GetType().GetMethod("Update", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic));
+            Input.keysHeldBefore = new HashSet<KeyCode>(Input.keysHeld);
             Input.keysHeld.Clear();
             Input.touches.Clear();
             if (pending != null)
@@ -283,10 +285,12 @@ namespace UnityEngine
     {
         public static readonly HashSet<KeyCode> keysHeld = new HashSet<KeyCode>();
         public static readonly List<Touch> touches = new List<Touch>();
+        internal static HashSet<KeyCode> keysHeldBefore = new HashSet<KeyCode>();
 
         public static int touchCount => touches.Count;
 
-        public static bool GetKey(KeyCode key) => keysHeld.Contains(key);
+        // Down only in the first frame of a hold: held now and not in the frame before.
+        public static bool GetKeyDown(KeyCode key) => keysHeld.Contains(key) && !keysHeldBefore.Contains(key);
 
         public static Touch GetTouch(int index) => touches[index];
     }

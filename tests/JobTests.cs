@@ -71,6 +71,15 @@ public class JobTests
         Assert.Equal("MenuAR: Menu (0.0, 0.0, 0.0); ContactAnima (0.0, 0.0, 0.0)", Assert.Single(printed.Skip(1)));
     }
 
+    [Fact]
+    public void BackKeyHeldIntoTheMenuKeepsTheAppOpen()
+    {
+        var printed = Run("ARviewScene", "Escape", "Escape");
+
+        Assert.Equal("MenuAR: Menu (0.0, 0.0, 0.0); ContactAnima (0.0, 0.0, 0.0)", Assert.Single(printed.Skip(2)));
+        Assert.True(Player.running);
+    }
+
     [Theory]
     [InlineData("RefreshScene")]
     [InlineData("refreshAR")]
@@ -96,10 +105,11 @@ public class JobTests
     [Fact]
     public void TapPlacesOneRugAtTheIndicator()
     {
-        var printed = Run("ARviewScene", "plane 0 -1.2 1.5", "tap", "tap");
+        var printed = Run("ARviewScene", "tap", "plane 0 -1.2 1.5", "tap", "tap");
 
-        Assert.Equal("ARview: AR Session Origin (0.0, 0.0, 0.0); ARview (0.0, 0.0, 0.0); Rug(Clone) (0.0, -1.2, 1.5)", printed[2]);
-        Assert.Equal(printed[2], printed[3]);
+        Assert.DoesNotContain("Rug", printed[1]);
+        Assert.Equal("ARview: AR Session Origin (0.0, 0.0, 0.0); ARview (0.0, 0.0, 0.0); Rug(Clone) (0.0, -1.2, 1.5)", printed[3]);
+        Assert.Equal(printed[3], printed[4]);
         Assert.Equal("Rug(Clone)", GameObject.FindGameObjectWithTag("Player").name);
     }
 
