@@ -7,7 +7,7 @@ public partial class ObjectSpawner : MonoBehaviour
 {
     public GameObject objectToSpawn;
     public GameObject placemantIndicatorObj;
-    float placemantIndicatorActive;
+    float placementState;
     PlacementIndicator placementIndicator;
 
     /// <summary>
@@ -15,7 +15,7 @@ public partial class ObjectSpawner : MonoBehaviour
     /// </summary>
     public ObjectSpawner()
     {
-        placemantIndicatorActive = 2f;
+        placementState = 2f;
     }
 
     // Start is called before the first frame update
@@ -41,20 +41,20 @@ public partial class ObjectSpawner : MonoBehaviour
         if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began && placementIndicator.transform.GetChild(0).gameObject.activeInHierarchy)
         {
             // State 1 places a rug and moves to state 2, where one more placement is allowed.
-            if (placemantIndicatorActive == 1f)
+            if (placementState == 1f)
             {
                 // The rug copies the indicator's pose, which is the last plane hit at screen
                 // center.
                 GameObject touchDetectionObject = Instantiate(objectToSpawn, placementIndicator.transform.position, placementIndicator.transform.rotation);
-                placemantIndicatorActive = 2f;
+                placementState = 2f;
             }    
 
-            else if(placemantIndicatorActive == 2f)
+            else if(placementState == 2f)
             {
                 GameObject touchDetectionObject = Instantiate(objectToSpawn, placementIndicator.transform.position, placementIndicator.transform.rotation);   
                 // State 3 matches neither branch, so later taps place nothing until the scene
                 // reloads.
-                placemantIndicatorActive = 3f;
+                placementState = 3f;
                 placemantIndicatorObj.SetActive(false);
             }
 
