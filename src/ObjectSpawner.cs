@@ -45,13 +45,13 @@ public partial class ObjectSpawner : MonoBehaviour
             {
                 // The rug copies the indicator's pose, which is the last plane hit at screen
                 // center.
-                GameObject touchDetectionObject = Instantiate(objectToSpawn, placementIndicator.transform.position, placementIndicator.transform.rotation);
+                Instantiate(objectToSpawn, placementIndicator.transform.position, placementIndicator.transform.rotation);
                 placementState = 2f;
             }    
 
             else if(placementState == 2f)
             {
-                GameObject touchDetectionObject = Instantiate(objectToSpawn, placementIndicator.transform.position, placementIndicator.transform.rotation);   
+                Instantiate(objectToSpawn, placementIndicator.transform.position, placementIndicator.transform.rotation);   
                 // State 3 matches neither branch, so later taps place nothing until the scene
                 // reloads.
                 placementState = 3f;
