@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public partial class MenuARscripts : MonoBehaviour
+public class MenuARscripts : MonoBehaviour
 {
     public GameObject ContactAnima;
 

@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.XR.ARFoundation;
 using UnityEngine.XR.ARSubsystems;
 
-public partial class ObjectSpawner : MonoBehaviour
+public class ObjectSpawner : MonoBehaviour
 {
     public GameObject objectToSpawn;
     public GameObject placemantIndicatorObj;

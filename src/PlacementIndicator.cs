@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.XR.ARFoundation;
 using UnityEngine.XR.ARSubsystems;
 
-public partial class PlacementIndicator : MonoBehaviour
+public class PlacementIndicator : MonoBehaviour
 {
     ARRaycastManager rayManager;
     GameObject visual;
